@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 
@@ -12,7 +13,7 @@ namespace auto_out_print.common
         /// </summary>
         public static string CONFIG_PATH = new DirectoryInfo(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName).Parent.FullName.ToString() + "\\config\\";
 
-        public static string updateUrl = "https://manage.printshop.example/winform/upgrade/update_printer.xml";
+        public static string updateUrl = ConfigurationManager.AppSettings["updateUrl"];
         /// <summary>
         /// Kept next to the executable, so it names the local copy; updateUrl names the remote one.
         /// </summary>
@@ -32,15 +33,15 @@ namespace auto_out_print.common
         /// <summary>
         /// Every API address below is built on this base, so changing it moves all of them at once.
         /// </summary>
-        private const string DOMAIN_NAME = "https://api.printshop.example/";
-        public const string LOGIN_URL = DOMAIN_NAME + "auto_out_print/api/login";
-        public const string UPDATE_PRINT_START_STATUS_URL = DOMAIN_NAME + "auto_out_print/api/updatePrinterStatus";
-        public const string GET_PRODUCT_LIST_URL = DOMAIN_NAME + "auto_out_print/api/getProductList";
-        public const string EDIT_PRODUCT_SKU_URL = DOMAIN_NAME + "auto_out_print/api/editProductSku";
-        public const string EXPORT_ORDER_URL = DOMAIN_NAME + "auto_out_print/api/exportOrder";
-        public const string UPDATE_ORDER_STATUS_URL = DOMAIN_NAME + "auto_out_print/api/updateOrderStatus";
+        private static string DOMAIN_NAME = ConfigurationManager.AppSettings["DOMAIN_NAME"];
+        public static string LOGIN_URL = DOMAIN_NAME + "auto_out_print/api/login";
+        public static string UPDATE_PRINT_START_STATUS_URL = DOMAIN_NAME + "auto_out_print/api/updatePrinterStatus";
+        public static string GET_PRODUCT_LIST_URL = DOMAIN_NAME + "auto_out_print/api/getProductList";
+        public static string EDIT_PRODUCT_SKU_URL = DOMAIN_NAME + "auto_out_print/api/editProductSku";
+        public static string EXPORT_ORDER_URL = DOMAIN_NAME + "auto_out_print/api/exportOrder";
+        public static string UPDATE_ORDER_STATUS_URL = DOMAIN_NAME + "auto_out_print/api/updateOrderStatus";
 
-        public const string DOWNLOAD_PRODUCT_QRCODE_URL = DOMAIN_NAME + "auto_out_print/api/downloadQrCode";
+        public static string DOWNLOAD_PRODUCT_QRCODE_URL = DOMAIN_NAME + "auto_out_print/api/downloadQrCode";
 
 
         /// <summary>
