@@ -54,13 +54,13 @@ namespace auto_out_print.common
                 // The name match ignores case; a Soft node lacking a Name attribute throws here.
                 if (node.Name == "Soft" && node.Attributes["Name"].Value.ToLower() == "auto_printer".ToLower())
                 {
-                    foreach (XmlNode node1 in node)
+                    foreach (XmlNode child in node)
                     {
-                        if (node1.Name == "Verson")
+                        if (child.Name == "Verson")
                         {
                             // Returns the first Verson found, so later entries for the same Soft
                             // are ignored.
-                            return node1.InnerText;
+                            return child.InnerText;
                         }
                     }
                 }
