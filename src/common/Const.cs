@@ -11,13 +11,13 @@ namespace auto_out_print.common
         /// Folder of the running executable plus config, with a trailing backslash so file names
         /// can be appended directly.
         /// </summary>
-        public static string CONFIG_PATH = new DirectoryInfo(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName).Parent.FullName.ToString() + "\\config\\";
+        public static string CONFIG_PATH = new DirectoryInfo(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName).Parent.FullName + "\\config\\";
 
         public static string updateUrl = ConfigurationManager.AppSettings["updateUrl"];
         /// <summary>
         /// Kept next to the executable, so it names the local copy; updateUrl names the remote one.
         /// </summary>
-        public static string updateXml = new DirectoryInfo(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName).Parent.FullName.ToString() + "\\update.xml";
+        public static string updateXml = new DirectoryInfo(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName).Parent.FullName + "\\update.xml";
         public static string DEFAULT_PRINTER_NAME = "MITSUBISHI M1N-H";
 
         public const string APP_TXT_PATH = "app.txt";
