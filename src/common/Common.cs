@@ -52,7 +52,7 @@ namespace auto_out_print.common
             foreach (XmlNode node in root)
             {
                 // The name match ignores case; a Soft node lacking a Name attribute throws here.
-                if (node.Name == "Soft" && node.Attributes["Name"].Value.ToLower() == "auto_printer".ToLower())
+                if (node.Name == "Soft" && node.Attributes["Name"].Value.ToLower() == "auto_printer")
                 {
                     foreach (XmlNode child in node)
                     {
